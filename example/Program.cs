@@ -13,11 +13,10 @@ namespace LanmeTra
         private static void Main()
         {
             var point = new Point();
-            typeof(Point).GetMember("X")[0].SetValue(point, 3);
-            typeof(Point).GetMember("Label")[0].SetValue(point, "origin");
-            foreach(var name in new[] { "X", "Label" })
+            foreach(var (name, value) in new (string, object)[] { ("X", 3), ("Label", "origin") })
             {
                 var member = typeof(Point).GetMember(name)[0];
+                member.SetValue(point, value);
                 Console.WriteLine(name + " = " + member.GetMemberValue(point) + " (" + member.GetMemberType().Name + ")");
             }
         }
