@@ -6,16 +6,16 @@ namespace LanmeTra
     internal static class MemberInfoExtension
     {
         /// <summary>
-        /// Writes value into member on the object given as property; only properties and fields are
+        /// Writes value into member on the object given as obj; only properties and fields are
         /// accepted, any other member kind throws. Indexed properties are not supported since the
         /// index argument is always null.
         /// </summary>
-        public static void SetValue(this MemberInfo member, object property, object value)
+        public static void SetValue(this MemberInfo member, object obj, object value)
         {
             if(member.MemberType == MemberTypes.Property)
-                (member as PropertyInfo).SetValue(property, value, null);
+                (member as PropertyInfo).SetValue(obj, value, null);
             else if(member.MemberType == MemberTypes.Field)
-                (member as FieldInfo).SetValue(property, value);
+                (member as FieldInfo).SetValue(obj, value);
             else
                 throw new Exception("Must be type FieldInfo or PropertyInfo");
         }
@@ -24,12 +24,12 @@ namespace LanmeTra
         /// Mirrors SetValue: reads a property or field from the object, throws for any other member
         /// kind.
         /// </summary>
-        public static object GetMemberValue(this MemberInfo member, object property)
+        public static object GetMemberValue(this MemberInfo member, object obj)
         {
             if(member.MemberType == MemberTypes.Property)
-                return (member as PropertyInfo).GetValue(property, null);
+                return (member as PropertyInfo).GetValue(obj, null);
             if(member.MemberType == MemberTypes.Field)
-                return (member as FieldInfo).GetValue(property);
+                return (member as FieldInfo).GetValue(obj);
             throw new Exception("Must be type FieldInfo or PropertyInfo");
         }
 
